@@ -44,7 +44,7 @@ namespace Beldevo.Year_2020_Rep.Common
                 if (nMaxVal > rows) nMaxVal = rows;
 
                 //临时文件目录
-                txtfilePath = temporaryFolder + "\\" + Guid.NewGuid().ToString();
+                txtfilePath = Path.Combine(temporaryFolder, Guid.NewGuid().ToString());
                 if (!Directory.Exists(temporaryFolder))
                 {
                     Directory.CreateDirectory(temporaryFolder);
