@@ -12,12 +12,11 @@ namespace Beldevo.Year_2020_Rep.Unity
         /// </summary>
         public static T Get<T>(this DataRow row, string columnName)
         {
-            var value = row[columnName];
-            if (value == null || value == DBNull.Value)
+            if (row.IsNull(columnName))
             {
                 return default(T);
             }
-            return (T)Convert.ChangeType(value, typeof(T), CultureInfo.InvariantCulture);
+            return (T)Convert.ChangeType(row[columnName], typeof(T), CultureInfo.InvariantCulture);
         }
     }
 }
