@@ -8,7 +8,7 @@ namespace Beldevo.Year_2020_Rep.Common.Validation
         public override bool Validate(string value)
         {
             // Whitespace-only names count as empty and are rejected.
-            value = value.Trim();
+            value = (value ?? string.Empty).Trim();
 
             if (value.Length == 0)
             {

@@ -12,6 +12,9 @@ namespace Beldevo.Year_2020_Rep.Common.Tests
             Assert.False(validation.Validate("   "));
             Assert.Equal("学校名称不能为空", validation.Message);
             Assert.True(new SchoolNameValidation().Validate("第一中学"));
+            var empty = new SchoolNameValidation();
+            Assert.False(empty.Validate(null));
+            Assert.Equal("学校名称不能为空", empty.Message);
         }
 
         [Theory]
