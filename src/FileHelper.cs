@@ -134,9 +134,9 @@ namespace Beldevo.Year_2020_Rep.Common
         public static bool SetTxtFileContent(string strTxtFileName, string strContent)
         {
             // Overwrites the whole file and returns true; any I/O exception goes to the caller.
-            using (StreamWriter owirte = new StreamWriter(strTxtFileName, false, System.Text.Encoding.Default))
+            using (StreamWriter oWrite = new StreamWriter(strTxtFileName, false, System.Text.Encoding.Default))
             {
-                owirte.Write(strContent);
+                oWrite.Write(strContent);
             }
             return true;
         }

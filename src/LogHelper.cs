@@ -13,7 +13,7 @@ namespace Beldevo.Year_2020_Rep.Common
         /// <summary>
         /// 日志操作类
         /// </summary>
-        private ILog loger = null;
+        private ILog logger = null;
 
         /// <summary>
         /// 单例实例
@@ -26,7 +26,7 @@ namespace Beldevo.Year_2020_Rep.Common
         private LogHelper()
         {
             // All output goes through the log4net logger named "common".
-            loger = LogManager.GetLogger("common");
+            logger = LogManager.GetLogger("common");
         }
 
         #region 公共方法 
@@ -57,21 +57,21 @@ namespace Beldevo.Year_2020_Rep.Common
                 switch (logtype)
                 {
                     case LogType.Info:
-                        loger.Info(strText);
+                        logger.Info(strText);
                         break;
                     case LogType.debugformat:
                         // Exceptions are logged at debug level wrapped in asterisks, so they only
                         // appear when debug logging is enabled.
-                        loger.DebugFormat("*******{0}*******", strText);
+                        logger.DebugFormat("*******{0}*******", strText);
                         break;
                     case LogType.Error:
-                        loger.Error(strText);
+                        logger.Error(strText);
                         break;
                     case LogType.Fatal:
-                        loger.Fatal(strText);
+                        logger.Fatal(strText);
                         break;
                     case LogType.Warn:
-                        loger.Warn(strText);
+                        logger.Warn(strText);
                         break;
                 }
                 return true;
